@@ -16,7 +16,7 @@ namespace Varwin.Types.SplineManager_6d11c21a166e4adc94eb6cc21fe6c52c
 		public readonly VarwinObjectDescriptor VarwinObjectDescriptor;
 		public readonly global::SplineManager SplineManagerComponent;
 		public readonly SplinePathContainer PathContainer;
-		public readonly global::SplineRenderer PathRenderer;
+		public readonly SplineRenderer PathRenderer;
 		public readonly SplineManagerSharedBehaviour UpdaterBehaviour;
 		public readonly IconGizmoBehaviour IconGizmo;
 		public readonly BaseEditorPreviewBehaviour EditorPreview;
@@ -30,7 +30,7 @@ namespace Varwin.Types.SplineManager_6d11c21a166e4adc94eb6cc21fe6c52c
 			// Components are looked up by their registered name; if no entry matches, the ?.
 			// leaves the field null instead of throwing.
 			PathContainer = (SplinePathContainer)(object)VarwinObjectDescriptor.Components.FirstOrDefault(x => x.Name == "SplinePathHolder_0")?.Component;
-			PathRenderer = (global::SplineRenderer)(object)VarwinObjectDescriptor.Components.FirstOrDefault(x => x.Name == "SplineRenderer_0")?.Component;
+			PathRenderer = (SplineRenderer)(object)VarwinObjectDescriptor.Components.FirstOrDefault(x => x.Name == "SplineRenderer_0")?.Component;
 			UpdaterBehaviour = (SplineManagerSharedBehaviour)(object)VarwinObjectDescriptor.Components.FirstOrDefault(x => x.Name == "SplineManagerUpdater_0")?.Component;
 			IconGizmo = (IconGizmoBehaviour)(object)VarwinObjectDescriptor.Components.FirstOrDefault(x => x.Name == "IconGizmoBehaviour_0")?.Component;
 			EditorPreview = (BaseEditorPreviewBehaviour)(object)VarwinObjectDescriptor.Components.FirstOrDefault(x => x.Name == "BaseEditorPreviewBehaviour_0")?.Component;
