@@ -5,14 +5,15 @@ using UnityEngine;
 namespace Example
 {
     /// <summary>
-    /// The start: spawns the spline object, then runs the commands read from standard input, one
-    /// a line, and prints each result.
+    /// The start: spawns the spline object and loads scene 178, then runs the commands read from
+    /// standard input, one a line, and prints each result.
     /// </summary>
     public static class Program
     {
         public static void Main()
         {
             var spline = Host.SpawnSplineManager();
+            var scene = Host.LoadScene178();
             string line;
             while ((line = Console.ReadLine()) != null)
             {
@@ -33,12 +34,15 @@ namespace Example
                     case "wait":
                         World.Run(float.Parse(argument, CultureInfo.InvariantCulture));
                         break;
+                    case "click":
+                        scene.Get(int.Parse(argument)).Click(int.Parse(words[2]));
+                        break;
                     case "draw":
                         Console.WriteLine($"{GL.Lines.Count} lines");
                         foreach (var drawn in GL.Lines) Console.WriteLine($"  {drawn.From} - {drawn.To} {drawn.Color}");
                         break;
                     default:
-                        Console.WriteLine("commands: position V, rotation V, camera V, wait S, draw");
+                        Console.WriteLine("commands: position V, rotation V, camera V, wait S, draw, click ID INDEX");
                         break;
                 }
             }

@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using Varwin;
-using Varwin.Data;
 using Varwin.Public;
 using System.Collections;
 using UnityEngine;
@@ -32,9 +31,9 @@ namespace Varwin
 			blocklyLogger1.Log("Z_fBT%ogS:JO@xRO]C.~");
 			// The old progress button is removed before the new one is added, so only one label
 			// shows.
-			RemoveButton(Collection.Get(103), 5);
+			Collection.Get(103).RemoveButton(5);
 			blocklyLogger1.Log("iD3qm|6J5Iu4`ycFf_pJ");
-			AddButton(Collection.Get(103), VString.Concat("Выполнено ", v_3.Value, " из 4"));
+			Collection.Get(103).AddButton(VString.Concat("Выполнено ", v_3.Value, " из 4"));
 			blocklyLogger1.Log("8qv@t,dj5|+8Ck*ngyl)");
 			BlocklyLogger.ExitScope(blocklyLogger1);
 		}
@@ -50,9 +49,9 @@ namespace Varwin
 			// v_3 holds.
 			v_3.Value = VMath.Sum(v_3.Value, 1);
 			blocklyLogger2.Log("QOE2a];dX9sL)8*..`a/");
-			RemoveButton(Collection.Get(103), 5);
+			Collection.Get(103).RemoveButton(5);
 			blocklyLogger2.Log(";z|?z=gNGGKLVH1r*c{/");
-			AddButton(Collection.Get(103), VString.Concat("Выполнено ", v_3.Value, " из 4"));
+			Collection.Get(103).AddButton(VString.Concat("Выполнено ", v_3.Value, " из 4"));
 			blocklyLogger2.Log("z[(q$2dl=H$GzK?dQ!:y");
 			BlocklyLogger.ExitScope(blocklyLogger2);
 		}

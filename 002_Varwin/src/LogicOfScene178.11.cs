@@ -1,15 +1,9 @@
 using System;
 using System.Collections;
-using VarwinStandartCommands;
 using UnityEngine;
 using Varwin;
-using Varwin.Data.ServerData;
-using Varwin.PlatformAdapter;
 using System.Collections.Generic;
-using Varwin.Models.Data;
 using Varwin.Public;
-using Varwin.Data;
-using UnityEngine.XR;
 
 
 namespace Varwin

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using UnityEngine;
 
 using Varwin;
-using Varwin.Data;
-using Varwin.PublicAPI;
 
 namespace Varwin
 {

@@ -2,11 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections;
 using Varwin;
-using Varwin.Data;
-using Varwin.Data.ServerData;
 using Varwin.Public;
-using Varwin.PlatformAdapter;
-using Varwin.WWWTypes;
 using UnityEngine;
 
 using Object = UnityEngine.Object;
@@ -36,9 +32,9 @@ namespace Varwin
 			if (VCompare.Equals(index, 1).NotEmpty())
 			{
 				logger.Log("a@XIEdhDjnQli~pPiQAn");
-				OpenPanel(Collection.Get(37));
+				Collection.Get(37).OpenPanel();
 				logger.Log("yFeBe`(E!BOI#)d`@9_5");
-				ClosePanel(Collection.Get(33));
+				Collection.Get(33).ClosePanel();
 				logger.Log("?w!7Fe+Ru/u|Esfb%Z[P");
 				// Both player flags take the same Prohibited state, looked up by its full type
 				// path.

@@ -2,15 +2,8 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Varwin;
-using Varwin.PUN;
 using Varwin.Public;
-using Varwin.UI;
-using Varwin.VarwinDefaultObjects;
-using UnityEngine.Networking;
 using Object = System.Object;
-using Varwin.Data;
-using Varwin.Data.ServerData;
-using UnityEngine.UI;
 
 
 namespace Varwin

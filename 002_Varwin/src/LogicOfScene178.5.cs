@@ -4,18 +4,9 @@ using System.Collections.Generic;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using UnityEngine;
-using UnityEngine.Scripting;
 using Varwin;
-using Varwin.Data.ServerData;
-using Varwin.PlatformAdapter;
 using Varwin.Public;
 using Varwin.Types;
-using DarkTonic.MasterAudio;
-using DG;
-using DG.Tweening;
-using DG.Tweening.Core;
-using DG.Tweening.Plugins;
-using DG.Tweening.Plugins.Options;
 
 namespace Varwin
 {

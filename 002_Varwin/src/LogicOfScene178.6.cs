@@ -1,14 +1,8 @@
 using System;
 using System.Collections.Generic;
 using Varwin;
-using Varwin.UI;
-using Varwin.UI.AbstractPanel;
-using Varwin.ComplexLib;
 using UnityEngine;
-using Varwin.Models.Data;
-using Varwin.PlatformAdapter;
 using Varwin.Core.Behaviours;
-using Varwin.ReflectionAdapter;
 
 namespace Varwin
 {
@@ -24,22 +18,22 @@ namespace Varwin
             logger.Log(@"03{5CJ*abWUyq`/ggYNa");
             // This panel opens before the index is checked, so it opens on every press, including
             // unmatched indexes.
-            OpenPanel(Collection.Get(41));
+            Collection.Get(41).OpenPanel();
             logger.Log(@"prw$GnVg$]/;#*n+$s9_");
             if (VCompare.NotEmpty(VCompare.Equals(index, 1)))
             {
                 logger.Log(@"XU2~|/R`p,V0*1b_f!W2");
                 // Yielding on the inner coroutine means movement is unlocked and panels are
                 // swapped only after the state change has finished.
-                yield return StartCoroutine(SetStateOn(Collection.Get(46)));
+                yield return StartCoroutine(Collection.Get(46).SetStateOn());
                 logger.Log(@"obVD#I7e/{qqKuCj`PB*");
                 Collection.Get(2).IsWasdMovementAllowed = DynamicValueDictionary.Get(@"Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.Player.AllowedStates.Allowed");
                 logger.Log(@"UK_~1B~X(`Kp{Vp}JGoG");
                 Collection.Get(2).IsMouseLookEnabled = DynamicValueDictionary.Get(@"Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.Player.AllowedStates.Allowed");
                 logger.Log(@"8]n3@:WR12ph1+G^?xCv");
-                ClosePanel(Collection.Get(41));
+                Collection.Get(41).ClosePanel();
                 logger.Log(@"dT!k3rz-+RU)Z:9z_1v-");
-                OpenPanel(Collection.Get(35));
+                Collection.Get(35).OpenPanel();
             }
             // A separate if rather than else; both branches cannot run for one press, since index
             // cannot equal both 1 and 2.
@@ -47,15 +41,15 @@ namespace Varwin
             if (VCompare.NotEmpty(VCompare.Equals(index, 2)))
             {
                 logger.Log(@"AB`dw%D06j#nw7HN=Isr");
-                yield return StartCoroutine(SetStateOff(Collection.Get(46)));
+                yield return StartCoroutine(Collection.Get(46).SetStateOff());
                 logger.Log(@"3qWEJ`6f8HB/KRT!eB2,");
                 Collection.Get(2).IsWasdMovementAllowed = DynamicValueDictionary.Get(@"Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.Player.AllowedStates.Allowed");
                 logger.Log(@"=|m]BFR#0`6,vO[TJ?#Z");
                 Collection.Get(2).IsMouseLookEnabled = DynamicValueDictionary.Get(@"Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.Player.AllowedStates.Allowed");
                 logger.Log(@"_aS~w*rKGM.J~f{biPWA");
-                ClosePanel(Collection.Get(41));
+                Collection.Get(41).ClosePanel();
                 logger.Log(@"5)Aq{/CjOV@lxF)1._aZ");
-                OpenPanel(Collection.Get(35));
+                Collection.Get(35).OpenPanel();
             }
             // Reached only if the coroutine runs to the end; stopping it early leaves the scope
             // open.

@@ -2,10 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Varwin;
-using Varwin.Models.Data;
-using Varwin.PublicAPI;
 using UnityEngine;
-using Varwin.Data.ServerData;
 
 namespace Varwin
 {

@@ -91,10 +91,10 @@ namespace Varwin
             StartCoroutine(aj());
             StartCoroutine(ak());
             StartCoroutine(al());
-            StartCoroutine(an());
-            StartCoroutine(ap());
-            StartCoroutine(ar());
-            StartCoroutine(at());
+            StartCoroutine(LogicStart());
+            StartCoroutine(Accelose());
+            StartCoroutine(Init());
+            StartCoroutine(LightOnWhenAllSwitchesOnLoop());
         }
 
         protected override void Events()

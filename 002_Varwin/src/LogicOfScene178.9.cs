@@ -3,21 +3,11 @@ using System.Collections;
 using System.Collections.Generic;
 using Microsoft.CSharp.RuntimeBinder;
 using UnityEngine;
-using UnityEngine.EventSystems;
-using UnityEngine.UI;
 using Varwin;
-using Varwin.Components;
-using Varwin.ErrorHandler;
-using Varwin.PlatformAdapter;
 using Varwin.Public;
-using Varwin.Registrator;
 using Varwin.Types;
-using Varwin.UI;
-using Varwin.WWW;
-using Varwin.XREditor;
-using VMath = Varwin.Types.VMath;
+using VMath = Varwin.VMath;
 using Object = UnityEngine.Object;
-using Logger = Varwin.Logger;
 
 namespace Varwin
 {

@@ -4,10 +4,8 @@ using System.Collections.Generic;
 using System.Collections;
 using UnityEngine;
 using Varwin;
-using Varwin.Data.ServerData;
-using Varwin.MainThread;
 using Varwin.Public;
-using Wrapper = Varwin.PVR.Wrapper;
+using Wrapper = Varwin.Wrapper;
 using Object = UnityEngine.Object;
 namespace Varwin
 {

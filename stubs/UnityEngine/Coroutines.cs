@@ -44,12 +44,15 @@ namespace UnityEngine
         private object _current;
         private int _resumeFrame;
 
-        internal Coroutine(IEnumerator routine)
+        internal Coroutine(MonoBehaviour owner, IEnumerator routine)
         {
+            Owner = owner;
             _routine = routine;
         }
 
-        internal bool IsDone { get; private set; }
+        internal MonoBehaviour Owner { get; }
+
+        internal bool IsDone { get; set; }
 
         // A coroutine waits for what it yielded: another coroutine's end, a custom instruction,
         // or for any other value the next frame.
@@ -61,16 +64,17 @@ namespace UnityEngine
             MoveNext(frame);
         }
 
-        // As in the engine, an exception ends the coroutine and is logged.
+        // As in the engine, an exception ends the coroutine and is logged, and waiting on a
+        // coroutine that has already ended goes straight on.
         internal void MoveNext(int frame)
         {
             try
             {
-                if (_routine.MoveNext())
+                while (_routine.MoveNext())
                 {
                     _current = _routine.Current;
                     _resumeFrame = frame + 1;
-                    return;
+                    if (IsDone || !(_current is Coroutine other && other.IsDone)) return;
                 }
             }
             catch (Exception exception)

@@ -34,6 +34,13 @@ namespace UnityEngine
             return a + (b - a) * Mathf.Clamp(t, 0f, 1f);
         }
 
+        /// <summary>Moves current toward target by at most maxDistanceDelta, ending on it.</summary>
+        public static Vector3 MoveTowards(Vector3 current, Vector3 target, float maxDistanceDelta)
+        {
+            var distance = Distance(current, target);
+            return distance <= maxDistanceDelta ? target : current + (target - current) * (maxDistanceDelta / distance);
+        }
+
         public static float Distance(Vector3 a, Vector3 b)
         {
             var d = a - b;

@@ -44,7 +44,12 @@ namespace UnityEngine
     {
         public Coroutine StartCoroutine(IEnumerator routine)
         {
-            return World.StartCoroutine(routine);
+            return World.StartCoroutine(this, routine);
+        }
+
+        public void StopAllCoroutines()
+        {
+            World.StopCoroutines(this);
         }
     }
 

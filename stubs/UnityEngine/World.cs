@@ -27,12 +27,17 @@ namespace UnityEngine
             Unstarted.Add(behaviour);
         }
 
-        internal static Coroutine StartCoroutine(IEnumerator routine)
+        internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
         {
-            var coroutine = new Coroutine(routine);
+            var coroutine = new Coroutine(owner, routine);
             coroutine.MoveNext(_frame);
             if (!coroutine.IsDone) Coroutines.Add(coroutine);
             return coroutine;
+        }
+
+        internal static void StopCoroutines(MonoBehaviour owner)
+        {
+            foreach (var coroutine in Coroutines.Where(coroutine => coroutine.Owner == owner)) coroutine.IsDone = true;
         }
 
         /// <summary>Runs as many frames as fit in the given simulated seconds.</summary>

@@ -8,6 +8,21 @@ namespace Varwin
     {
         protected Wrapper(GameObject gameObject)
         {
+            GameObject = gameObject;
+        }
+
+        internal GameObject GameObject { get; }
+
+        /// <summary>The component of that type on the object, or null.</summary>
+        public T GetBehaviour<T>()
+        {
+            return GameObject.GetComponent<T>();
+        }
+
+        // The library objects log each change they make under their object's name.
+        internal void Log(string change)
+        {
+            Debug.Log($"{GameObject.name}: {change}");
         }
     }
 }
