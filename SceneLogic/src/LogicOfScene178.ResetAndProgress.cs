@@ -15,10 +15,10 @@ namespace Varwin
     {
         /// <summary>
         /// Reset routine: closes every info panel, stops the sequence and the object at 98, and
-        /// sets the indicator at 59 to red. It does not touch the counter v_3, so the menu still
-        /// shows the last progress text.
+        /// sets the indicator at 59 to red. It does not touch the counter Vypolneno, so the menu
+        /// still shows the last progress text.
         /// </summary>
-        private IEnumerator aj()
+        private IEnumerator ResetScene()
         {
             IBlocklyLogger logger = BlocklyLogger.EnterScope("*[VRP8(I|^0k^bC4F}9R");
             logger.Log("FR)jDGTZB8gD.wEP{iZm");
@@ -61,7 +61,7 @@ namespace Varwin
         /// <summary>
         /// Marks one task as done after a fixed delay and rewrites the progress button on menu 103.
         /// </summary>
-        private IEnumerator ak()
+        private IEnumerator CountTaskAfterDelay()
         {
             IBlocklyLogger logger = BlocklyLogger.EnterScope("TG?*n^|9iW#8%BzqB*8w");
             logger.Log("?pDPrAX9T6}S$Es`cXzG");
@@ -70,28 +70,28 @@ namespace Varwin
             yield return new WaitForSecondsRealtime(DynamicCast.ConvertToFloat(15));
             logger.Log("?V{:2L?2}LP`XoR(BnT+");
             // Nothing caps the counter here, so repeated calls can push it past 4, and the
-            // completion check in al then fails.
-            v_3.Value = VMath.Sum(v_3.Value, 1);
+            // completion check in FinishIfAllTasksDone then fails.
+            Vypolneno.Value = VMath.Sum(Vypolneno.Value, 1);
             logger.Log("A-%3{v6v+3m71;33L0tV");
             // The old progress button is assumed to sit at index 5; it is removed before the new
             // one is added so the menu keeps a single progress entry at that position.
             Collection.Get(103).RemoveButton(5);
             logger.Log("s8gnkYwsHo2(+px%y6#z");
-            // With v_3 at 2 the label reads "Выполнено 2 из 4".
-            Collection.Get(103).AddButton(VString.Concat("Выполнено ", v_3.Value, " из 4"));
+            // With Vypolneno at 2 the label reads "Выполнено 2 из 4".
+            Collection.Get(103).AddButton(VString.Concat("Выполнено ", Vypolneno.Value, " из 4"));
             BlocklyLogger.ExitScope(logger);
             yield return null;
             
         }
         
-        private IEnumerator al()
+        private IEnumerator FinishIfAllTasksDone()
         {
             IBlocklyLogger logger = BlocklyLogger.EnterScope("L$HWi1gIF~jKZ5I;g%Rc");
             logger.Log("%mh2SzN9-FB;*;6jHJb%");
             logger.Log("IH~F82i?#-;KyduV?It!");
             // Matches only exactly 4; any other count, including above 4, takes the waiting
             // branch.
-            if ((v_3.Equal(((int)4))))
+            if ((Vypolneno.Equal(((int)4))))
             {
                 logger.Log("q4@%wA;tg3;9NB,]{%|Y");
                 Collection.Get(33).OpenPanel();

@@ -81,18 +81,18 @@ namespace Varwin
         /// </summary>
         protected override void Setup()
         {
-            v_3.ValueChanged += OnValueChanged__v_3;
+            Vypolneno.ValueChanged += OnValueChanged__Vypolneno;
             Robot_pil.ValueChanged += OnValueChanged__Robot_pil;
             Konditsioner.ValueChanged += OnValueChanged__Konditsioner;
             Svet.ValueChanged += OnValueChanged__Svet;
             // These coroutines run side by side, and none is awaited here, so Setup returns before
             // they finish.
             StartCoroutine(StartupRoutine());
-            StartCoroutine(aj());
-            StartCoroutine(ak());
-            StartCoroutine(al());
-            StartCoroutine(LogicStart());
-            StartCoroutine(Accelose());
+            StartCoroutine(ResetScene());
+            StartCoroutine(CountTaskAfterDelay());
+            StartCoroutine(FinishIfAllTasksDone());
+            StartCoroutine(CountLightTask());
+            StartCoroutine(CountConditionerTask());
             StartCoroutine(Init());
             StartCoroutine(LightOnWhenAllSwitchesOnLoop());
         }

@@ -14,12 +14,12 @@ namespace Varwin
         /// <summary>
         /// Scene variables; their change handlers only yield once and react to nothing.
         /// </summary>
-        private SceneLogic.LogicVariable v_3;
+        private SceneLogic.LogicVariable Vypolneno;
         private SceneLogic.LogicVariable Robot_pil;
         private SceneLogic.LogicVariable Konditsioner;
         private SceneLogic.LogicVariable Svet;
 
-        private IEnumerator OnValueChanged__v_3(object oldValue, object newValue)
+        private IEnumerator OnValueChanged__Vypolneno(object oldValue, object newValue)
         { 
             yield return true;
         }
