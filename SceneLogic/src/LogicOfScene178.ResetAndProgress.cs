@@ -15,8 +15,8 @@ namespace Varwin
     {
         /// <summary>
         /// Reset routine: closes every info panel, stops the sequence and the object at 98, and
-        /// sets the indicator at 59 to red. It does not touch the counter Vypolneno, so the menu
-        /// still shows the last progress text.
+        /// sets the indicator at 59 to red. It does not touch the counter Vypolneno, so the menu still
+        /// shows the last progress text.
         /// </summary>
         private IEnumerator ResetScene()
         {

@@ -12,8 +12,8 @@ namespace Varwin
     {
 
           /// <summary>
-          /// Runs once: blocks until Robot_pil equals 1, then counts one finished task into Vypolneno
-          /// and relabels the progress button. It never waits again, so a later signal adds nothing.
+          /// Runs once: blocks until Robot_pil equals 1, then counts one finished task into Vypolneno and
+          /// relabels the progress button. It never waits again, so a later signal adds nothing.
           /// </summary>
           public override IEnumerator Init()
           {var logger = BlocklyLogger.EnterScope("iv~-n:Kj%moC8WLVxgtJ");
