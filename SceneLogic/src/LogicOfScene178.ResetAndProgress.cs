@@ -91,7 +91,7 @@ namespace Varwin
             logger.Log("IH~F82i?#-;KyduV?It!");
             // Matches only exactly 4; any other count, including above 4, takes the waiting
             // branch.
-            if ((Vypolneno.Equal(((int)4))))
+            if (Vypolneno.Equal(4))
             {
                 logger.Log("q4@%wA;tg3;9NB,]{%|Y");
                 Collection.Get(33).OpenPanel();

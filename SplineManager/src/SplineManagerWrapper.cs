@@ -26,14 +26,14 @@ namespace Varwin.Types.SplineManager_6d11c21a166e4adc94eb6cc21fe6c52c
 			VarwinObjectDescriptor = gameObject.GetComponent<VarwinObjectDescriptor>();
 			// The descriptor must be on this GameObject; if it is absent this line throws, since
 			// it is dereferenced without a null check.
-			SplineManagerComponent = (global::SplineManager)(object)VarwinObjectDescriptor.GetComponentInChildren<VarwinObject>(true);
+			SplineManagerComponent = (global::SplineManager)VarwinObjectDescriptor.GetComponentInChildren<VarwinObject>(true);
 			// Components are looked up by their registered name; if no entry matches, the ?.
 			// leaves the field null instead of throwing.
-			PathContainer = (SplinePathContainer)(object)VarwinObjectDescriptor.Components.FirstOrDefault(x => x.Name == "SplinePathHolder_0")?.Component;
-			PathRenderer = (SplineRenderer)(object)VarwinObjectDescriptor.Components.FirstOrDefault(x => x.Name == "SplineRenderer_0")?.Component;
-			UpdaterBehaviour = (SplineManagerSharedBehaviour)(object)VarwinObjectDescriptor.Components.FirstOrDefault(x => x.Name == "SplineManagerUpdater_0")?.Component;
-			IconGizmo = (IconGizmoBehaviour)(object)VarwinObjectDescriptor.Components.FirstOrDefault(x => x.Name == "IconGizmoBehaviour_0")?.Component;
-			EditorPreview = (BaseEditorPreviewBehaviour)(object)VarwinObjectDescriptor.Components.FirstOrDefault(x => x.Name == "BaseEditorPreviewBehaviour_0")?.Component;
+			PathContainer = (SplinePathContainer)VarwinObjectDescriptor.Components.FirstOrDefault(x => x.Name == "SplinePathHolder_0")?.Component;
+			PathRenderer = (SplineRenderer)VarwinObjectDescriptor.Components.FirstOrDefault(x => x.Name == "SplineRenderer_0")?.Component;
+			UpdaterBehaviour = (SplineManagerSharedBehaviour)VarwinObjectDescriptor.Components.FirstOrDefault(x => x.Name == "SplineManagerUpdater_0")?.Component;
+			IconGizmo = (IconGizmoBehaviour)VarwinObjectDescriptor.Components.FirstOrDefault(x => x.Name == "IconGizmoBehaviour_0")?.Component;
+			EditorPreview = (BaseEditorPreviewBehaviour)VarwinObjectDescriptor.Components.FirstOrDefault(x => x.Name == "BaseEditorPreviewBehaviour_0")?.Component;
 		}
 		
 		[Function(
