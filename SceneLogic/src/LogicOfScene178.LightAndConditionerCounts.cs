@@ -3,10 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using Varwin;
 using Varwin.Public;
-using System.Collections;
-using UnityEngine;
-using Varwin;
-using Varwin.Public;
 
 
 namespace Varwin
