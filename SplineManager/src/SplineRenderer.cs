@@ -27,7 +27,7 @@ namespace Varwin.Types.SplineManager_6d11c21a166e4adc94eb6cc21fe6c52c
             var previous = new SplineTransform();
             var isFirst = true;
 
-            foreach (var transform in _splinePathContainer.Path)
+            foreach (var point in _splinePathContainer.Path)
             {
                 if (isFirst)
                 {
@@ -35,10 +35,10 @@ namespace Varwin.Types.SplineManager_6d11c21a166e4adc94eb6cc21fe6c52c
                 }
                 else
                 {
-                    DrawPath(previous, transform, n++);
+                    DrawPath(previous, point, n++);
                 }
 
-                previous = transform;
+                previous = point;
             }
 
             // A closing segment needs at least three points; with two it would retrace the only
